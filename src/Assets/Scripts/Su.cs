@@ -63,7 +63,7 @@ public class Su : MonoBehaviour
             if (buzPrefab != null)
             {
                 // Eğer Su objesi varsa, objeyi yavaşça küçült
-                StartCoroutine(DönüşümAnimasyonu1());
+                StartCoroutine(BuzDönüşümAnimasyonu());
             }
         }
         if (other.CompareTag("OcakTag"))
@@ -71,14 +71,14 @@ public class Su : MonoBehaviour
             if (buharPrefab != null)
             {
                 // Eğer Su objesi varsa, objeyi yavaşça küçült
-                StartCoroutine(DönüşümAnimasyonu2());
+                StartCoroutine(BuharDönüşümAnimasyonu());
             }
         }
     }
    
 
 
-    IEnumerator DönüşümAnimasyonu1()
+    IEnumerator BuzDönüşümAnimasyonu()
     {
         
         float geçenZaman = 0f;
@@ -111,7 +111,7 @@ public class Su : MonoBehaviour
         transform.localScale = baslangicOlcek; // Objenin ölçeklerini sıfırla
     }
 
-        IEnumerator DönüşümAnimasyonu2()
+        IEnumerator BuharDönüşümAnimasyonu()
     {
         
         float geçenZaman = 0f;
